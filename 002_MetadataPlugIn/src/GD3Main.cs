@@ -302,6 +302,10 @@ namespace MetadataPlugIn
         }
         public string GetTitle(string artisttitle)
         {
+            if (artisttitle.IndexOf(" / ") < 0)
+            {
+                return artisttitle;
+            }
             try
             {
                 return artisttitle.Substring(artisttitle.IndexOf(" / ") + 3).Trim();
@@ -342,13 +346,12 @@ namespace MetadataPlugIn
             m_web_request.AbortRequestConnection();
         }
         /// <summary>
-        /// Index 0, negative values and anything past the table give -1. Only 1 to 10 map to a
-        /// value.
+        /// Negative values and anything past the table give -1. Only 0 to 10 map to a value.
         /// </summary>
         public short GetMP3MusicType(short freedbtype)
         {
             short[] my_music_types = new short[] { 17, 29, 34, 95, 53, 77, 90, 113, 117, 129, 95 };
-            if (freedbtype <= 0 || freedbtype >= my_music_types.Length)
+            if (freedbtype < 0 || freedbtype >= my_music_types.Length)
             {
                 return -1;
             }
@@ -845,10 +848,9 @@ namespace MetadataPlugIn
                         {
                             str += "Orchestra: " + inf.Orchestra + "\n";
                         }
-                        // An empty soloist list still adds a label line with no names.
-                        if (inf.Soloists != null)
+                        if (inf.Soloists != null && inf.Soloists.Length > 0)
                         {
-                            str += "Chorus: ";
+                            str += "Soloists: ";
                             bool first = false;
                             foreach (string sl in inf.Soloists)
                             {
