@@ -8,7 +8,7 @@ namespace MetadataPlugIn
     {
         public EvaluationEnd(MetadataRetriever retriever) : base(retriever)
         {
-            this.labelMessage.Text = "The lookups of your evaluation account are used up. Please enter the user name and password of a full account.";
+            this.labelMessage.Text = "The evaluation's lookups are used up. Please enter the user name and password of a full account.";
             this.Name = "EvaluationEnd";
             this.Text = "Evaluation Ended";
         }

@@ -14,8 +14,9 @@ namespace MetadataPlugIn
         public Options(MetadataRetriever retriever)
         {
             InitializeComponent();
-            // Focus starts on OK: under Mono a text box's caret blinks from whichever window thread
-            // runs next, and the lookup's progress window runs on another thread.
+            // Focus starts on OK, so no text caret is made before a field is picked: Mono blinks
+            // a caret from whichever window thread runs next, and the lookup's progress window
+            // runs on another thread than this dialog.
             this.ActiveControl = this.buttonOK;
             m_retriever = retriever;
             textBoxUsername.Text = retriever.StoredGD3Username;
