@@ -47,7 +47,7 @@ namespace Microsoft.Expression.Encoder
             SourceFileName = fileName;
         }
 
-        public string SourceFileName { get; private set; }
+        internal string SourceFileName { get; private set; }
     }
 
     public class Preset
@@ -60,28 +60,25 @@ namespace Microsoft.Expression.Encoder
             { "H.264 Broadband", ".mp4" },
         };
 
-        Preset(string name, string extension)
+        Preset(string extension)
         {
-            Name = name;
             Extension = extension;
         }
 
-        public string Name { get; private set; }
-
-        public string Extension { get; private set; }
+        internal string Extension { get; private set; }
 
         public static Preset FindPreset(string name)
         {
             string extension;
             if (!Extensions.TryGetValue(name, out extension))
                 throw new PresetNotFoundException("No preset named " + name);
-            return new Preset(name, extension);
+            return new Preset(extension);
         }
     }
 
     public class Job
     {
-        public const string DefaultExtension = ".wmv";
+        const string DefaultExtension = ".wmv";
 
         Preset m_preset;
 
