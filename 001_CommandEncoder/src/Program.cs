@@ -118,7 +118,7 @@ namespace CommandEncoder
                 return;
             }
             
-            Encode(j, null, Destination);
+            Encode(j, null, Destination ?? j.OutputDirectory);
         }
 
         private static void LoadMedia(string MediaFile, string PresetName, string Destination)

@@ -96,13 +96,16 @@ namespace Microsoft.Expression.Encoder
         /// <summary>
         /// A job file is XML with one MediaItem element per source file, its path in the
         /// SourceFileName attribute: &lt;Job&gt;&lt;MediaItem SourceFileName="a.wav"/&gt;&lt;/Job&gt;.
+        /// The Job element's OutputDirectory attribute, if any, is the job's saved output folder.
         /// </summary>
         public static Job LoadJob(string fileName)
         {
             Job job = new Job();
             try
             {
-                foreach (XElement item in XDocument.Load(fileName).Root.Elements("MediaItem"))
+                XElement root = XDocument.Load(fileName).Root;
+                job.OutputDirectory = (string)root.Attribute("OutputDirectory");
+                foreach (XElement item in root.Elements("MediaItem"))
                     job.MediaItems.Add(new MediaItem((string)item.Attribute("SourceFileName")));
             }
             catch (Exception ex)
