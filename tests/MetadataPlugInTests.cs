@@ -237,10 +237,16 @@ namespace Tests
         }
 
         [Fact]
-        public void An_unknown_CD_is_reported()
+        public void An_unknown_CD_or_an_unreadable_album_is_reported()
         {
             Thread lookup = Lookup(new[] { 150, 999 });
             ProgressShows("No matching CD found in database!");
+            Finished(lookup);
+            Assert.Null(m_data.AlbumTitle);
+
+            // The sample album at this position has no genre, which the lookup can't map.
+            lookup = Lookup(new[] { 150, 25000 });
+            ProgressShows("Object reference not set");
             Finished(lookup);
             Assert.Null(m_data.AlbumTitle);
         }

@@ -67,13 +67,12 @@ namespace MetadataPlugIn
                 m_request.UserAgent = "ExactAudioCopy/1.00"; //Classname/Version no other special chars!!!
                 m_request.ContentType = "text/plain; encoding='utf8'";
                 m_request.Timeout = 40000;
-                HttpWebResponse response = (HttpWebResponse)m_request.GetResponse();
-                Stream response_stream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(response_stream, System.Text.Encoding.UTF8);
-                toret = reader.ReadToEnd();
-                reader.Close();
-                response_stream.Close();
-                response.Close();
+                using (HttpWebResponse response = (HttpWebResponse)m_request.GetResponse())
+                using (Stream response_stream = response.GetResponseStream())
+                using (StreamReader reader = new StreamReader(response_stream, System.Text.Encoding.UTF8))
+                {
+                    toret = reader.ReadToEnd();
+                }
             }
             catch(Exception ex)
             {
@@ -201,7 +200,11 @@ namespace MetadataPlugIn
             {
                 try
                 {
-                    byte[] arr = (byte[])Registry.CurrentUser.OpenSubKey(regsubkey, true).GetValue("GD3Password");
+                    byte[] arr;
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regsubkey, true))
+                    {
+                        arr = (byte[])key.GetValue("GD3Password");
+                    }
                     MemoryStream msDecrypt = new MemoryStream(arr);
                     ICryptoTransform encryptor = m_encryption.CreateDecryptor();
                     CryptoStream csDecrypt = new CryptoStream(msDecrypt, encryptor, CryptoStreamMode.Read);
@@ -227,8 +230,10 @@ namespace MetadataPlugIn
                     // final padded block are both in the stored bytes.
                     swEncrypt.Flush();
                     csEncrypt.FlushFinalBlock();
-                    RegistryKey key = Registry.CurrentUser.CreateSubKey(regsubkey);
-                    key.SetValue("GD3Password", msEncrypt.ToArray());
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(regsubkey))
+                    {
+                        key.SetValue("GD3Password", msEncrypt.ToArray());
+                    }
                 }
                 catch (Exception)
                 {
@@ -241,7 +246,10 @@ namespace MetadataPlugIn
             {
                 try
                 {
-                    return (string)Registry.CurrentUser.OpenSubKey(regsubkey).GetValue("GD3Username", "");
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regsubkey))
+                    {
+                        return (string)key.GetValue("GD3Username", "");
+                    }
                 }
                 catch
                 {
@@ -252,7 +260,10 @@ namespace MetadataPlugIn
             {
                 try
                 {
-                    Registry.CurrentUser.CreateSubKey(regsubkey).SetValue("GD3Username", value);
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(regsubkey))
+                    {
+                        key.SetValue("GD3Username", value);
+                    }
                 }
                 catch
                 {
@@ -337,13 +348,14 @@ namespace MetadataPlugIn
             }
         }
         /// <summary>
-        /// The flag is checked between lookup steps, and the abort stops a request that is already
+        /// The flag is checked between lookup steps, and the aborts stop a request that is already
         /// in flight.
         /// </summary>
         public void CancelDownload()
         {
             m_cancelled = true;
             m_web_request.AbortRequestConnection();
+            m_bribevo.Abort();
         }
         /// <summary>
         /// Negative values and anything past the table give -1. Only 0 to 10 map to a value.
@@ -724,7 +736,7 @@ namespace MetadataPlugIn
                         {
                             try
                             {
-                                // An id outside albs is ignored and leaves mymeta null.
+                                // An id outside albs leaves mymeta null, which ends the lookup below.
                                 mymeta = albs[m_progress_window.CDSelectionSelectedID];
                             }
                             catch
@@ -748,6 +760,7 @@ namespace MetadataPlugIn
                     {
                         m_progress_window.InvokeSetText(m_progress_window.StatusControl, message);
                         m_progress_window.InvokeRequestFinished(FreeDBResult.fdr_error);
+                        return;
                     }
 
                     string str;
@@ -885,8 +898,17 @@ namespace MetadataPlugIn
                 m_progress_window.InvokeRequestFinished(FreeDBResult.fdr_good);
 
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                try
+                {
+                    m_progress_window.InvokeSetText(m_progress_window.StatusControl, exc.Message);
+                    m_progress_window.InvokeRequestFinished(FreeDBResult.fdr_error);
+                }
+                catch
+                {
+                    // The window is already gone after a cancel or a close, and nothing waits for it then.
+                }
             }
         }
 
