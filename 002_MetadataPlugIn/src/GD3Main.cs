@@ -410,7 +410,7 @@ namespace MetadataPlugIn
             {
                 System.Threading.Thread.Sleep(200);
             }
-            AOnDoWork(2);
+            RetrieveCDInformation(2);
             while (!m_worker_stopped)
             {
                 System.Threading.Thread.Sleep(200);
@@ -529,9 +529,9 @@ namespace MetadataPlugIn
             return false;
         }
         
-        protected void AOnDoWork(int numretries)
+        protected void RetrieveCDInformation(int numretries)
         {
-            int currcd = 0;
+            int currtrack = 0;
 
             m_cancelled = false;
 
@@ -545,34 +545,34 @@ namespace MetadataPlugIn
                 myauth.ProductCode = "EACCDRipper";
                 m_bribevo.AuthHeaderValue = myauth;
 
-                GD3Web.AlbumCode[] arr1 = null;
+                GD3Web.AlbumCode[] album_codes = null;
 
                 string fingerprint = "";
                 // The fingerprint is the start positions of all tracks followed by the leadout,
                 // separated by spaces. For example, starts 150, 20000, 40000 with leadout 60000
                 // give "150 20000 40000 60000".
-                for (currcd = 0; currcd < cdmeta.NumberOfTracks; currcd++)
+                for (currtrack = 0; currtrack < cdmeta.NumberOfTracks; currtrack++)
                 {
-                    fingerprint += cdmeta.GetTrackStartPosition((short)currcd) + " ";
+                    fingerprint += cdmeta.GetTrackStartPosition((short)currtrack) + " ";
                 }
                 fingerprint += cdmeta.LeadoutPosition;
                 fingerprint = fingerprint.Trim();
 
-                int code = 0;
-                bool success = false;
+                int num_codes = 0;
+                bool retry = false;
                 int repeat = 0;
-                // Each pass makes at most one lookup. Here "success" means an auth or quota error
-                // was handled and one more try is wanted, not that the lookup worked. The loop
-                // ends after two passes, or at once when repeat is set to 99.
+                // Each pass makes at most one lookup. retry is set when an auth or quota error
+                // was handled and one more try is wanted. The loop ends after two passes, or at
+                // once when repeat is set to 99.
                 do
                 {
-                    success = false;
+                    retry = false;
                     try
                     {
                         // Its return value is ignored. An exception it throws goes through the
                         // same message checks as one from MatchCDID.
                         m_bribevo.GetNumberOfLookupsRemaining();
-                        arr1 = m_bribevo.MatchCDID(fingerprint);
+                        album_codes = m_bribevo.MatchCDID(fingerprint);
                     }
                     catch (Exception exc)
                     {
@@ -599,7 +599,7 @@ namespace MetadataPlugIn
                                 }
                             }
 
-                            success = true;
+                            retry = true;
                         }
                         else if (exc.Message.Contains("Exceeded") && repeat < 1) // Usage exceeded only ONE display of Evaluation result, if they try again they may continue to false
                         {
@@ -608,7 +608,7 @@ namespace MetadataPlugIn
 
                             Password = StoredGD3Password;
                             Username = StoredGD3Username;
-                            success = true;
+                            retry = true;
                         }
                         else
                         {
@@ -618,28 +618,28 @@ namespace MetadataPlugIn
                         }
                     }
                     repeat++;
-                } while (success && repeat < 2);
+                } while (retry && repeat < 2);
 
                 // The flag can still be true here only if the last allowed pass also hit a handled
                 // auth or quota error, so the credentials are reported as the problem.
-                if (success)
+                if (retry)
                 {
                     m_progress_window.InvokeSetText(m_progress_window.StatusControl, "Problem with the authentification settings!");
                     m_progress_window.InvokeRequestFinished(FreeDBResult.fdr_error);
                     return;
                 }
 
-                if (arr1 == null)
+                if (album_codes == null)
                 {
                     m_progress_window.InvokeSetText(m_progress_window.StatusControl, "No matching CD found in database!");
                     m_progress_window.InvokeRequestFinished(FreeDBResult.fdr_error);
                     return;
                 }
 
-                code = arr1.Length;
+                num_codes = album_codes.Length;
                     string message = "";
-                    GD3Web.AlbumMeta[] albs = new GD3Web.AlbumMeta[code];
-                    for (int i = 0; i < code; i++)
+                    GD3Web.AlbumMeta[] albs = new GD3Web.AlbumMeta[num_codes];
+                    for (int i = 0; i < num_codes; i++)
                     {
                         albs[i] = null;
                     }
@@ -653,11 +653,11 @@ namespace MetadataPlugIn
                     int num_albs = 0;
                     // A failed album fetch leaves its slot null and keeps only the most recent
                     // error message. num_albs counts only successful fetches.
-                    if (arr1 != null && albs != null)
+                    if (album_codes != null && albs != null)
                     {
-                        for (int i = 0; i < code; i++)
+                        for (int i = 0; i < num_codes; i++)
                         {
-                            if (arr1[i] != null)
+                            if (album_codes[i] != null)
                             {
                                 if (m_cancelled)
                                 {
@@ -666,7 +666,7 @@ namespace MetadataPlugIn
                                 }
                                 try
                                 {
-                                    albs[i] = m_bribevo.RetrieveAlbum(arr1[i].AlbumCode1, 1031);
+                                    albs[i] = m_bribevo.RetrieveAlbum(album_codes[i].AlbumCode1, 1031);
                                     num_albs++;
                                 }
                                 catch (Exception exc)
@@ -766,9 +766,9 @@ namespace MetadataPlugIn
                     string str;
 
                     str = "";
-                    short isempty = GetFreeDBMusicType(mymeta.Genre);
-                    cdmeta.CDDBMusicType = isempty;
-                    cdmeta.MP3Type = GetMP3MusicType(isempty);
+                    short musictype = GetFreeDBMusicType(mymeta.Genre);
+                    cdmeta.CDDBMusicType = musictype;
+                    cdmeta.MP3Type = GetMP3MusicType(musictype);
 
                     cdmeta.AlbumTitle = mymeta.Album;
 
@@ -839,15 +839,15 @@ namespace MetadataPlugIn
 
                     // Track slots are filled by position in trackMeta, starting at 0, not by each
                     // entry's TrackNumber.
-                    for (currcd = 0; currcd < mymeta.trackMeta.Length; currcd++)
+                    for (currtrack = 0; currtrack < mymeta.trackMeta.Length; currtrack++)
                     {
-                        GD3Web.TrackMeta inf = mymeta.trackMeta[currcd];
+                        GD3Web.TrackMeta inf = mymeta.trackMeta[currtrack];
                         string trackart = GetTrackArtist(mymeta, inf);
                         string trackname = GetTrackName(mymeta, inf);
-                        cdmeta.SetTrackTitle((short)currcd, trackname);
-                        cdmeta.SetTrackLyrics((short)currcd, "");
-                        cdmeta.SetTrackComposer((short)currcd, inf.ComposerName);
-                        cdmeta.SetTrackArtist((short)currcd, trackart);
+                        cdmeta.SetTrackTitle((short)currtrack, trackname);
+                        cdmeta.SetTrackLyrics((short)currtrack, "");
+                        cdmeta.SetTrackComposer((short)currtrack, inf.ComposerName);
+                        cdmeta.SetTrackArtist((short)currtrack, trackart);
                         str = "";
                         if (inf.Chorus != null && inf.Chorus.Length > 0)
                         {
@@ -878,7 +878,7 @@ namespace MetadataPlugIn
                         }
                         if (str.Length > 0)
                         {
-                            cdmeta.SetExtendedTrackInformation((short)currcd, str);
+                            cdmeta.SetExtendedTrackInformation((short)currtrack, str);
                         }
                     }
 
