@@ -168,7 +168,7 @@ namespace MetadataPlugIn
         {
             Attribute oGuidAttribute = Attribute.GetCustomAttribute(typeof(MetadataRetriever), typeof(GuidAttribute));
 
-            if (oGuidAttribute is GuidAttribute != false)
+            if (oGuidAttribute is GuidAttribute)
                 return ((GuidAttribute)oGuidAttribute).Value;
 
             return (GetPluginName());
